@@ -12,7 +12,7 @@ namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
         /// Written as the snake_case name systems_credentials.
         /// </summary>
         [JsonPropertyName("systems_credentials")]
-        public List<RegisterMinionData> SystemsCredentials { get; set; }
+        public List<RegisterMinionBroadcastData> SystemsCredentials { get; set; }
     }
 
     /// <summary>
@@ -26,6 +26,6 @@ namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
         /// <summary>
         /// One entry per system that was asked about.
         /// </summary>
-        public List<SystemInfoResponseData> Result { get; set; }
+        public List<ObtainSystemsInfoResponse> Result { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
     /// The systems credentials.
     /// </value>
     [JsonPropertyName("systems_credentials")]
-    public List<RegisterMinionData> SystemsCredentials { get; set; }
+    public List<RegisterMinionBroadcastData> SystemsCredentials { get; set; }
 
     /// <summary>
     /// Gets or sets the activate.

@@ -1,7 +1,5 @@
 using NationalInstruments.SystemsManagementService.Model.API.Amqp.V0;
 using System.Text.Json.Serialization;
-using NationalInstruments.SystemsManagementService.Model.API.V0;
-using NationalInstruments.SystemsManagementService.Model.API.Amqp.V1;
 
 namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
 {

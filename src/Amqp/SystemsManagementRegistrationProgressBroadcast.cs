@@ -1,4 +1,3 @@
-using NationalInstruments.SystemsManagementService.Model.API.Amqp.V1;
 using System.Text.Json.Serialization;
 
 namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
