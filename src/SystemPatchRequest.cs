@@ -85,9 +85,8 @@ namespace NationalInstruments.SystemsManagementService.Model.API
         }
 
         /// <summary>
-        /// Fluent builder for SystemPatchRequest. Build assigns all four fields, so every Is*Set
-        /// flag is true even for values never given to the builder. The patch then sends those
-        /// values as null, or as an empty property dictionary.
+        /// Fluent builder for SystemPatchRequest. Build assigns only the fields given to the
+        /// builder, so the Is*Set flags stay false for the others.
         /// </summary>
         public class Builder
         {
@@ -101,6 +100,7 @@ namespace NationalInstruments.SystemsManagementService.Model.API
                 // Copies the keywords. Null stays null, and the patch still counts the keywords as
                 // set.
                 _keywords = keywords?.ToList();
+                _isKeywordsSet = true;
                 return this;
             }
 
@@ -126,6 +126,7 @@ namespace NationalInstruments.SystemsManagementService.Model.API
             public Builder WithAlias(string alias)
             {
                 _alias = alias;
+                _isAliasSet = true;
                 return this;
             }
 
@@ -137,6 +138,7 @@ namespace NationalInstruments.SystemsManagementService.Model.API
             public Builder WithWorkspace(string workspace)
             {
                 _workspace = workspace;
+                _isWorkspaceSet = true;
                 return this;
             }
 
@@ -145,15 +147,14 @@ namespace NationalInstruments.SystemsManagementService.Model.API
             /// </summary>
             public SystemPatchRequest Build()
             {
-                // Passes the builder's own dictionary without copying it, so later WithProperty
-                // calls change a request that was already built.
-                return new SystemPatchRequest
-                {
-                    Alias = _alias,
-                    Keywords = _keywords,
-                    Properties = _properties,
-                    Workspace = _workspace
-                };
+                // Passes the builder's own dictionary, once it holds a property, without copying
+                // it, so later WithProperty calls change a request that was already built.
+                var request = new SystemPatchRequest();
+                if (_isAliasSet) request.Alias = _alias;
+                if (_isKeywordsSet) request.Keywords = _keywords;
+                if (_properties.Count > 0) request.Properties = _properties;
+                if (_isWorkspaceSet) request.Workspace = _workspace;
+                return request;
             }
 
             private List<string> _keywords;
@@ -163,6 +164,9 @@ namespace NationalInstruments.SystemsManagementService.Model.API
             private Dictionary<string, string> _properties = new Dictionary<string, string>();
             private string _alias;
             private string _workspace;
+            private bool _isKeywordsSet;
+            private bool _isAliasSet;
+            private bool _isWorkspaceSet;
         }
     }
 }

@@ -120,6 +120,12 @@ namespace NationalInstruments.SystemsManagementService.Model.API.Tests
             Assert.Equal(new[] { "k1", "k2" }, built.Keywords);
             Assert.Equal(new Dictionary<string, string> { ["room"] = "101", ["rack"] = null }, built.Properties);
             Assert.Equal(("bench", "ws-1"), (built.Alias, built.Workspace));
+
+            var aliasOnly = new SystemPatchRequest.Builder().WithAlias("bench").Build();
+            Assert.True(aliasOnly.IsAliasSet);
+            Assert.False(aliasOnly.IsKeywordsSet);
+            Assert.False(aliasOnly.IsPropertiesSet);
+            Assert.False(aliasOnly.IsWorkspaceSet);
         }
 
         [Fact]
