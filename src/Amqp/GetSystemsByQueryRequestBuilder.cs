@@ -11,12 +11,12 @@ namespace NationalInstruments.SystemsManagementService.Model.API.Amqp
         /// <summary>
         /// Defaults match QueryRequestData: skip 0 and take 1000.
         /// </summary>
-        private long _skip = 0;
+        private long _skip = QueryRequestData.DefaultSkip;
 
         /// <summary>
         /// Not clamped here, so the builder can pass on a take above 1000.
         /// </summary>
-        private long _take = 1000;
+        private long _take = QueryRequestData.MaxTake;
 
         private string _filter;
 
